@@ -41,6 +41,7 @@ namespace Receiver
             }
             port = new SerialPort(args[0], 460800, Parity.None, 8, StopBits.One);
             port.Open();
+            Console.WriteLine("ready");
 
             byte[] rx = new byte[4096];
             int n = 0;
