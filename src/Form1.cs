@@ -1631,7 +1631,7 @@ namespace IAPTool
                         // mode.
                         System.IO.File.WriteAllText(filePath, string.Empty);
                         this.fix3SW = new StreamWriter(filePath, true);
-                        this.fix3SW.WriteLine("utc(ymd),utc(hms),lon,lat,alt,velN,newlE,velD,heading,hdgAcc,posAccN,posAccE,posAccD,velAccN,velAccE,velAccD,pdop,vdop,hdop,sats,type");
+                        this.fix3SW.WriteLine("utc(ymd),utc(hms),lon,lat,alt,velN,velE,velD,heading,hdgAcc,posAccN,posAccE,posAccD,velAccN,velAccE,velAccD,pdop,vdop,hdop,sats,type");
                         buttonFix3Save.BackColor = Color.Green;
                     }
                     catch

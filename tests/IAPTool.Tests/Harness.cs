@@ -76,9 +76,9 @@ namespace IAPTool.Tests
             Device.Start();
             Form = new Form1();
             Form.Show();
+            Get<ComboBox>("cbxSerialPort").SelectedItem = Device.Port;
             if (open)
             {
-                Get<ComboBox>("cbxSerialPort").SelectedItem = Device.Port;
                 Click("buttonSerialControl");
                 Assert.True(WaitFor(() => Get<bool>("tabControlSync")));
             }
