@@ -152,7 +152,10 @@ namespace Programmer
         private int Receive(SerialPort port, byte cmd)
         {
             int n = Math.Min(port.BytesToRead, rxBuffer.Length - rxLength);
-            rxLength += port.Read(rxBuffer, rxLength, n);
+            if (n > 0)
+            {
+                rxLength += port.Read(rxBuffer, rxLength, n);
+            }
             int length = FrameLength(rxBuffer, rxLength);
             if (length == 0)
             {

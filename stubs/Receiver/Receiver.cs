@@ -17,7 +17,6 @@ namespace Receiver
         const int FLASH_BASE = 0x08000000;
         const int FLASH_SIZE = 1 << 20;
         static readonly string registersFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registers.bin");
-        static readonly string firmwareFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "firmware.bin");
         static readonly Registers reg = new Registers();
         static readonly byte[] flash = new byte[FLASH_SIZE];
         static readonly byte[] tx = new byte[1024];
@@ -147,7 +146,7 @@ namespace Receiver
         /// <summary>
         /// The application answers only the upgrade request, which starts the bootloader. The
         /// bootloader erases sectors, writes blocks into erased flash and checks the CRC-32 of a
-        /// range; a good check saves that range to firmware.bin and starts the application.
+        /// range; a good check saves that range to firmware=<address>.bin and starts the application.
         /// </summary>
         static void Bootloader(byte[] rx)
         {
@@ -189,7 +188,7 @@ namespace Receiver
                 {
                     byte[] image = new byte[size];
                     Array.Copy(flash, offset, image, 0, size);
-                    File.WriteAllBytes(firmwareFile, image);
+                    File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "firmware=" + (FLASH_BASE + offset).ToString("X8") + ".bin"), image);
                     bootloader = false;
                 }
                 else
