@@ -40,6 +40,8 @@ namespace Receiver
             }
             port = new SerialPort(args[0], 460800, Parity.None, 8, StopBits.One);
             port.Open();
+            // A receiver that was off has heard nothing of what was sent meanwhile.
+            port.DiscardInBuffer();
             Console.WriteLine("ready");
 
             byte[] rx = new byte[4096];
