@@ -7,6 +7,7 @@ using Xunit;
 
 namespace IAPTool.Tests
 {
+    [Collection("Device")]
     public class ConfigTests
     {
         static void PutText(ushort[] table, int address, string text)

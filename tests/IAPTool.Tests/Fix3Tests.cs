@@ -7,6 +7,7 @@ using Xunit;
 
 namespace IAPTool.Tests
 {
+    [Collection("Device")]
     public class Fix3Tests
     {
         static readonly string[] Labels = { "UTC", "Lon", "Lat", "Alt", "VelN", "VelE", "VelD", "Heading", "HdgAcc", "PosAccN", "PosAccE", "PosAccD", "VelAccN", "VelAccE", "VelAccD", "PDOP", "VDOP", "HDOP", "SatNum", "FixType" };

@@ -12,10 +12,16 @@ using Xunit;
 
 namespace IAPTool.Tests
 {
+    [CollectionDefinition("Device")]
+    public class DeviceCollection : ICollectionFixture<Device>
+    {
+    }
+
     /// <summary>
-    /// The receiver stand-in on the device end of a socat pty pair whose other end is /dev/ttyUSB9.
+    /// The receiver stand-in on the device end of a socat pty pair whose other end is /dev/ttyUSB9,
+    /// stopped with socat when the tests end.
     /// </summary>
-    public static class Device
+    public sealed class Device : IDisposable
     {
         public const string Port = "/dev/ttyUSB9";
         public static readonly string End = Path.Combine(Path.GetTempPath(), "iaptool-device");
@@ -39,7 +45,6 @@ namespace IAPTool.Tests
             {
                 File.Delete(Path.Combine(Dir, "registers.bin"));
                 socat = Process.Start("socat", "pty,link=" + Port + ",raw,echo=0 pty,link=" + End + ",raw,echo=0");
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => { Stop(); socat.Kill(); };
                 App.WaitFor(() => File.Exists(End) && File.Exists(Port));
             }
             if (receiver == null)
@@ -50,6 +55,13 @@ namespace IAPTool.Tests
                 receiver = Process.Start(info);
                 Assert.Equal("ready", receiver.StandardOutput.ReadLine());
             }
+        }
+
+        public void Dispose()
+        {
+            Stop();
+            socat.Kill();
+            socat = null;
         }
 
         public static void Stop()

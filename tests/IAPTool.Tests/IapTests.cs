@@ -10,6 +10,7 @@ using Xunit;
 
 namespace IAPTool.Tests
 {
+    [Collection("Device")]
     public class IapTests
     {
         static string Firmware(string name, int size)

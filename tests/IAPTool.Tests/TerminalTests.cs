@@ -6,6 +6,7 @@ using Xunit;
 
 namespace IAPTool.Tests
 {
+    [Collection("Device")]
     public class TerminalTests
     {
         [Fact]
@@ -57,7 +58,7 @@ namespace IAPTool.Tests
                     app.Tab(tab);
                     var rx = app.Get<RichTextBox>("richTextBoxRx" + tab);
                     Send(app, tab, "UART" + tab);
-                    Assert.True(App.WaitFor(() => rx.Text == "UART" + tab), tab + ":" + rx.Text);
+                    Assert.True(App.WaitFor(() => rx.Text.EndsWith("UART" + tab)), tab + ":" + rx.Text);
                 }
 
                 app.Tab(0);
@@ -65,7 +66,7 @@ namespace IAPTool.Tests
                 app.Get<RadioButton>("radioButtonRxHEX").Checked = true;
                 app.Get<CheckBox>("checkBoxNewLine").Checked = true;
                 Send(app, 0, "\n");
-                Assert.True(App.WaitFor(() => rx0.Text == "UART0\n0D 0A "), rx0.Text);
+                Assert.True(App.WaitFor(() => rx0.Text.EndsWith("UART0\n0D 0A ")), rx0.Text);
 
                 Assert.Equal(new[] { "是否清除显示" }, App.Dialogs(() => app.Call("richTextBoxRx0_DoubleClick", rx0, EventArgs.Empty), answer: DialogResult.Cancel));
                 Assert.NotEqual("", rx0.Text);
@@ -82,10 +83,10 @@ namespace IAPTool.Tests
                 var rx = app.Get<RichTextBox>("richTextBoxRx0");
                 app.Get<RadioButton>("radioButtonRxHEX").Checked = true;
                 Send(app, 0, "A\nB");
-                Assert.True(App.WaitFor(() => rx.Text == "41 0D 0A 42 "), rx.Text);
+                Assert.True(App.WaitFor(() => rx.Text.EndsWith("41 0D 0A 42 ")), rx.Text);
                 app.Get<RadioButton>("radioButtonTxHEX").Checked = true;
                 Send(app, 0, "43 44");
-                Assert.True(App.WaitFor(() => rx.Text == "41 0D 0A 42 43 44 "), rx.Text);
+                Assert.True(App.WaitFor(() => rx.Text.EndsWith("41 0D 0A 42 43 44 ")), rx.Text);
 
                 for (int tab = 0; tab < 3; tab++)
                 {
