@@ -138,10 +138,11 @@ namespace IAPTool
         /// Saves the shared send history (the items of comboBoxTx0) to comboBoxTx.txt next to the
         /// executable. Only the first 50 items are saved, newest first, because sends insert at
         /// index 0. FileMode.Create truncates the old file. Any I/O error is swallowed so that
-        /// closing is never blocked.
+        /// closing is never blocked. A CSV log still open is closed first, so its rows reach disk.
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            fix3SW?.Close();
             string filePath = Path.Combine(Application.StartupPath, "comboBoxTx.txt");
             try
             {
@@ -606,30 +607,30 @@ namespace IAPTool
                     textBoxHdgOffset.Text = hdgOffset.ToString("f1") + "°";
 
                     // The baud-rate registers store combo indexes, not baud values. A value past
-                    // the list end throws, and the catch skips the rest of the read, including the
-                    // lock release.
+                    // the list end throws, and the catch skips the rest of the read but releases
+                    // the lock.
                     comboBoxCanBPS.SelectedIndex = reg.regTable[4];
                     comboBoxPort1BPS.SelectedIndex = reg.regTable[5];
                     comboBoxPort2BPS.SelectedIndex = reg.regTable[6];
 
                     //CORS Param Read
                     Buffer.BlockCopy(reg.regTable, (9 << 1), rxBuffer, 0, 40);
-                    textBoxNtripDomainName.Text = Encoding.ASCII.GetString(rxBuffer, 0, Array.IndexOf<byte>(rxBuffer, 0));
+                    textBoxNtripDomainName.Text = Encoding.ASCII.GetString(rxBuffer, 0, 40).Split('\0')[0];
                     Buffer.BlockCopy(reg.regTable, (29 << 1), rxBuffer, 0, 40);
-                    textBoxNtripMountName.Text = Encoding.ASCII.GetString(rxBuffer, 0, Array.IndexOf<byte>(rxBuffer, 0));
+                    textBoxNtripMountName.Text = Encoding.ASCII.GetString(rxBuffer, 0, 40).Split('\0')[0];
                     Buffer.BlockCopy(reg.regTable, (49 << 1), rxBuffer, 0, 40);
-                    textBoxNtripAccountName.Text = Encoding.ASCII.GetString(rxBuffer, 0, Array.IndexOf<byte>(rxBuffer, 0));
+                    textBoxNtripAccountName.Text = Encoding.ASCII.GetString(rxBuffer, 0, 40).Split('\0')[0];
                     Buffer.BlockCopy(reg.regTable, (69 << 1), rxBuffer, 0, 40);
-                    textBoxNtripAccountPswd.Text = Encoding.ASCII.GetString(rxBuffer, 0, Array.IndexOf<byte>(rxBuffer, 0));
+                    textBoxNtripAccountPswd.Text = Encoding.ASCII.GetString(rxBuffer, 0, 40).Split('\0')[0];
                     textBoxNtripPort.Text = reg.regTable[89].ToString();
 
                     //MQTT Param Read
                     Buffer.BlockCopy(reg.regTable, (90 << 1), rxBuffer, 0, 40);
-                    textBoxMqttDomainName.Text = Encoding.ASCII.GetString(rxBuffer, 0, Array.IndexOf<byte>(rxBuffer, 0));
+                    textBoxMqttDomainName.Text = Encoding.ASCII.GetString(rxBuffer, 0, 40).Split('\0')[0];
                     Buffer.BlockCopy(reg.regTable, (110 << 1), rxBuffer, 0, 40);
-                    textBoxMqttAccountName.Text = Encoding.ASCII.GetString(rxBuffer, 0, Array.IndexOf<byte>(rxBuffer, 0));
+                    textBoxMqttAccountName.Text = Encoding.ASCII.GetString(rxBuffer, 0, 40).Split('\0')[0];
                     Buffer.BlockCopy(reg.regTable, (130 << 1), rxBuffer, 0, 40);
-                    textBoxMqttAccountPswd.Text = Encoding.ASCII.GetString(rxBuffer, 0, Array.IndexOf<byte>(rxBuffer, 0));
+                    textBoxMqttAccountPswd.Text = Encoding.ASCII.GetString(rxBuffer, 0, 40).Split('\0')[0];
                     textBoxMqttPort.Text = reg.regTable[150].ToString();
 
                     paramUpdateLock = false;
@@ -638,7 +639,7 @@ namespace IAPTool
             }
             catch
             {
-
+                paramUpdateLock = false;
             }
         }
         /// <summary>
@@ -1033,8 +1034,8 @@ namespace IAPTool
         }
         /// <summary>
         /// Applies on Enter. The text is parsed as a float and stored in tenths of a degree, for
-        /// example "12.3" becomes 123. A trailing "°", as shown after a read, makes parsing fail
-        /// with "参数错误". Unlike the combo handlers, this one does not check paramUpdateLock, since
+        /// example "12.3" becomes 123. A trailing "°", as shown after a read, is dropped first.
+        /// Unlike the combo handlers, this one does not check paramUpdateLock, since
         /// it only reacts to a key press.
         /// </summary>
         private void textBoxHdgOffset_KeyPress(object sender, KeyPressEventArgs e)
@@ -1043,7 +1044,7 @@ namespace IAPTool
             {
                 try
                 {
-                    reg.regTable[8] = (ushort)(Convert.ToSingle(textBoxHdgOffset.Text) * 10.0f);
+                    reg.regTable[8] = (ushort)(Convert.ToSingle(textBoxHdgOffset.Text.TrimEnd('°')) * 10.0f);
                     if (RLinkRegistersWrite(0x0008, 1))
                     {
                         MessageBoxShow("写入成功！");

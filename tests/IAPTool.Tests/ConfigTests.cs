@@ -93,6 +93,13 @@ namespace IAPTool.Tests
                 Assert.True((bool)app.Call("RLinkRegistersWrite", (ushort)150, 1));
                 app.Click("buttonParamRead");
                 Assert.Equal("8883", app.Get<TextBox>("textBoxMqttPort").Text);
+
+                // A baud index past the list ends the read, and the controls still write.
+                table[6] = 99;
+                Assert.True((bool)app.Call("RLinkRegistersWrite", (ushort)6, 1));
+                app.Click("buttonParamRead");
+                App.Dialogs(() => app.Get<ComboBox>("comboBoxPort2BPS").SelectedIndex = 1);
+                Assert.Equal(1, app.Registers(6, 1)[0]);
             }
         }
 

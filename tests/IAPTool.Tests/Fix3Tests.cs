@@ -121,5 +121,21 @@ namespace IAPTool.Tests
                 Assert.True(double.Parse(rows[i][2]) > double.Parse(rows[i - 1][2]));
             }
         }
+
+        [Fact]
+        public void CsvLogKeepsItsRowsWhenTheProgramClosesWhileLogging()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "iaptool-fix3-closed.csv");
+            File.WriteAllText(file, "");
+            using (var app = new App())
+            {
+                app.Tab(3);
+                App.Dialogs(() => app.Click("buttonFix3Save"), file);
+                App.WaitFor(() => false, 1000);
+            }
+            string[] lines = File.ReadAllLines(file);
+            Assert.True(lines.Length >= 3);
+            Assert.All(lines.Skip(1), l => Assert.Equal(21, l.Split(',').Length));
+        }
     }
 }
